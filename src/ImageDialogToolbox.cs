@@ -6,13 +6,14 @@ namespace CoatOfArmsCore
 {
     internal static class ImageDialogToolbox
     {
-        public static Image ShowOpenImageDialog(ref string imageDirectory, ref string imageFile) {
+        public static Image ShowOpenImageDialog(ref string imageDirectory, ref string imageFile,
+                                                string title = "Choisir une image de fond") {
             using var imgDialog = new OpenFileDialog() {
                 CheckFileExists = true,
                 Filter = "Fichiers JPG (*.JPG) | *.JPG;*.JPEG" +
                          "|Fichiers PNG (*.PNG) | *.PNG" +
                          "|Fichiers Bitmap (*.bmp) | *.BMP",
-                Title = "Choisir une image de fond",
+                Title = title,
                 ValidateNames = true,
                 InitialDirectory = imageDirectory
             };
