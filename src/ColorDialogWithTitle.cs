@@ -16,7 +16,7 @@ namespace CoatOfArmsCore
         /// <summary>
         /// WM_SETTEXT replaces the window caption with the string passed as lParam.
         /// </summary>
-        private const int WM_SETTEXT = 0x4;
+        private const int WM_SETTEXT = 0xC;
 
         // ----------------------------------------------------------------------------
         // Declarations for Windows API calls

@@ -5,9 +5,9 @@ namespace CoatOfArmsCore
     public static class FileToolbox
     {
         public static bool IsJpg(string fileName) {
-            // Upper-casing first makes ".jpg" and ".Jpg" match, and StartsWith also accepts
+            // Upper-casing first makes ".jpg" and ".Jpg" match, and ".JP" takes both ".JPG" and
             // ".JPEG".
-            return FileToolbox.GetExtension(fileName, true).StartsWith(".JPG");
+            return FileToolbox.GetExtension(fileName, true).StartsWith(".JP");
         }
 
         /// <summary>
