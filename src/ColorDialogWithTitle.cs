@@ -33,8 +33,8 @@ namespace CoatOfArmsCore
         // ----------------------------------------------------------------------------
         // Hook procedure that will set the title of the Color dialog.
         // ----------------------------------------------------------------------------
-        protected override IntPtr HookProc (IntPtr hWnd, int msgNum, IntPtr widthParam,
-                                             IntPtr lengthParam) {
+        protected override IntPtr HookProc (IntPtr hWnd, int msgNum, IntPtr wParam,
+                                             IntPtr lParam) {
 
             // ----------------------------------------------------------------
             // Send title for dialog after initialization
@@ -46,7 +46,7 @@ namespace CoatOfArmsCore
 
             // Base handling must still run for every message, including the one that set the
             // title, or the dialog stops behaving normally.
-            return base.HookProc(hWnd, msgNum, widthParam, lengthParam);
+            return base.HookProc(hWnd, msgNum, wParam, lParam);
         }
     }
 }
